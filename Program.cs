@@ -10,7 +10,7 @@ public static class Program
   public static void Main()
   {
     SceneManager.LoadScene(0);
-    Find("SceneLoader").GetComponent<SceneLoader>().LoadNextScene(); //the Start button
+    Find("SceneLoader").GetComponent<SceneLoader>().LoadNextScene();
     Input.mousePosition = new Vector2(600, 0);
     Frame();
     Frame(0);

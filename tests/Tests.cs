@@ -49,6 +49,7 @@ public class Tests
   [Fact]
   public void Bounce()
   {
+    Collide(ball, ball);
     Frame(0);
     Collide(ball, Find("Paddle"));
     Assert.NotEqual(new Vector2(7, 7), ball.GetComponent<Rigidbody2D>().velocity);
