@@ -24,7 +24,7 @@ public class Ball : MonoBehaviour
 
   private void Update()
   {
-    if(Input.GetMouseButtonDown(0))
+    if(Input.GetMouseButtonDown(0) && isLaunched == false)
     {
       GetComponent<Rigidbody2D>().velocity = new Vector2(dx, dy);
       if(isLaunched == false) isLaunched = true;

@@ -1,4 +1,4 @@
-//A stand-in for the Unity engine: what src/ calls, and Engine, the host's calls
+//A stand-in for the Unity engine
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -52,6 +52,7 @@ public class Tests
     Collide(ball, ball);
     Frame(0);
     Collide(ball, Find("Paddle"));
+    Frame(0);
     Assert.NotEqual(new Vector2(7, 7), ball.GetComponent<Rigidbody2D>().velocity);
     Assert.EndsWith("Level1\nplays bounce\n", output.ToString());
   }
