@@ -41,8 +41,7 @@ public class Ball : MonoBehaviour
       Vector2 randomVelocity = new Vector2(Random.Range(0f, randomFactor), Random.Range(0f, randomFactor));
       if(isLaunched == true)
       {
-        AudioClip BounceSound = bounce;
-        source.PlayOneShot(BounceSound);
+        source.PlayOneShot(bounce);
         body.velocity += randomVelocity;
       }    
     }
