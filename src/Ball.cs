@@ -27,7 +27,7 @@ public class Ball : MonoBehaviour
     if(Input.GetMouseButtonDown(0) && isLaunched == false)
     {
       GetComponent<Rigidbody2D>().velocity = new Vector2(dx, dy);
-      if(isLaunched == false) isLaunched = true;
+      isLaunched = true;
     }
     if(isLaunched == false)
     {
