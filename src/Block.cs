@@ -6,11 +6,11 @@ public class Block : MonoBehaviour
   [SerializeField] Sprite[] blockSprites;
   //state vars
   int collisions = 0;
-  Sprite s;
+  Sprite startingSprite;
   private void Start() 
   {
     collisions = 0;
-    s = GetComponent<SpriteRenderer>().sprite;
+    startingSprite = GetComponent<SpriteRenderer>().sprite;
   }
     private void OnCollisionEnter2D(Collision2D collision) 
     {
